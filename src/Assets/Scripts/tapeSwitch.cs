@@ -35,7 +35,7 @@ public class tapeSwitch : depthTouchTarget {
         }
         if(tapeSet == false)
         {
-            int r = Random.Range(1, 7);
+            int r = Random.Range(0, 6);
             source.clip = clips[r];
             tapeSet = true;
         }

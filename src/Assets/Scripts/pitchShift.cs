@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class pitchShift : MonoBehaviour
+{
+    public int ambPriority;
+}
