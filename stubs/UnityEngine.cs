@@ -57,8 +57,8 @@ public class AudioSource : Component
 {
     public AudioClip clip;
     public bool playOnAwake, loop, isPlaying;
-    public float pitch, volume;
-    public void Play() => isPlaying = true;
+    public float pitch, volume, time;
+    public void Play() => (isPlaying, time) = (true, 0);
 }
 
 public class Material : Dictionary<string, object>

@@ -53,14 +53,19 @@ public class SceneTests
         Assert.False(source.isPlaying);
         var picked = Enumerable.Range(0, 100).Select(_ => { tapeSwitch.onNoDepthTouches(); tapeSwitch.onDepthTouch([new depthTouch(new(0, 0, 5))]); return source.clip; }).ToHashSet();
         Frame();
-        Assert.Equal((true, true, true), (source.isPlaying, source.loop, picked.SetEquals(tapeSwitch.clips)));
+        source.time = 1;
+        Frame();
+        Assert.Equal((true, true, true, 1f), (source.isPlaying, source.loop, picked.SetEquals(tapeSwitch.clips), source.time));
     }
 
     [Fact]
     public void SpectrumHoldsWhatIsHeard()
     {
+        AudioListener.heard[7] = 3;
+        Frame();
         AudioListener.heard[7] = .5f;
         Frame();
+        Assert.Equal(0f, listener.GetComponent<waveForm>().avgSpect);
         Assert.Equal(AudioListener.heard, waveForm.spectrum);
     }
 }

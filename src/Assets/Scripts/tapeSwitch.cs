@@ -18,7 +18,7 @@ public class tapeSwitch : depthTouchTarget {
     // Update is called once per frame
     void Update()
     {
-        if(isPlaying)
+        if(isPlaying && !source.isPlaying)
         {
             source.Play();
             source.loop = true;

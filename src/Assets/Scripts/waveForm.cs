@@ -14,6 +14,7 @@ public class waveForm : MonoBehaviour
     void Update()
     {
         AudioListener.GetSpectrumData(spectrum, 0, FFTWindow.Blackman);
+        avgSpect = avgNum = 0;
 
 
 
@@ -24,8 +25,8 @@ public class waveForm : MonoBehaviour
                 avgSpect += spectrum[i];
                 avgNum++;
             }
-            avgSpect = avgSpect / avgNum;
         }
+        if (avgNum > 0) avgSpect = avgSpect / avgNum;
     }
 
     void GetSpectrumAudioSource()
